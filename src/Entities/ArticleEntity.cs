@@ -1,0 +1,7 @@
+namespace GALREVAN.ContentService.Entities
+{
+    public class ArticleEntity
+    {
+        public int Id { get; set; }
+    }
+}

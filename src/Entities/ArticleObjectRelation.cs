@@ -1,0 +1,7 @@
+namespace GALREVAN.ContentService.Entities
+{
+    public class ArticleObjectRelation
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GALREVAN.ContentService.Entities
+{
+    public class Img360Info
+    {
+        public int Id { get; set; }
+    }
+}
